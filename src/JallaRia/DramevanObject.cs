@@ -70,11 +70,11 @@ namespace JallaRia
 			LineCap2 = (DramevanLineCapType)uop->LineCap2;
 			// The string is built from a raw char pointer into the native struct, so the copy must
 			// be made while uop still points at live memory.
-			FontName = new String(NativeStrings.GetCharPointer((ATL.NativeCharBuffer*)&uop->FontName));
+			FontName = new String(Module1.GetString((ATL.NativeCharBuffer*)&uop->FontName));
 			FontStyle = uop->FontStyle;
 			FontSize = uop->FontSize;
 			FontColor = uop->FontColor;
-			Text = new String(NativeStrings.GetCharPointer((ATL.NativeCharBuffer*)&uop->Text));
+			Text = new String(Module1.GetString((ATL.NativeCharBuffer*)&uop->Text));
 			ExStyle = uop->ExStyle;
         }
 	}

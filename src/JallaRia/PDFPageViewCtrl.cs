@@ -22,6 +22,16 @@ namespace JallaRia
         /// </summary>
         private unsafe DramevanViewerSDK.PDFPageViewCtrlNET* m_ctrl = null;
 
+        /// <summary>
+        /// Creates the native view as a child of this control's window and registers the control
+        /// for its callbacks.
+        /// </summary>
+        public unsafe PDFPageViewCtrl()
+        {
+            InitializeComponent();
+            m_ctrl = Module1.CreatePageView(this);
+        }
+
         public unsafe bool IsOpen
         {
             // U1 marshals the result as a one-byte bool to match the native bool, not the

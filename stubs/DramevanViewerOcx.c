@@ -1,0 +1,102 @@
+/* Stand-in for the native viewer engine DramevanViewerOcx.dll, which cannot be had here. It renders
+   nothing and has no windows of its own: a view's window handle is the view itself. It reads only what
+   a plain PDF file says: its page objects, /MediaBox, /Encrypt and /P. The Stub exports stand in for
+   what a person's mouse, keyboard or file drop sends to the native window; tests and tries call them.
+   Built by stubs.targets into libDramevanViewerOcx.so; libuser32.so links to it for IsWindow. */
+#include <ctype.h>
+#include <stdbool.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+
+typedef unsigned short wchar; /* UTF-16, as the managed side passes strings */
+typedef struct { void *vptr; wchar **data; int size, max, grow; } CStringArray;
+typedef struct { float w, h; int rot; } Page;
+typedef struct Doc { struct Doc *next; char path[1024]; int pages, modified; Page *pg; } Doc;
+/* A page view, or a thumbnail pane (thumb), which has only the fields before zoom: its control's
+   handle lies at 224, the page view's at 1060. */
+typedef struct View {
+	void *hwnd, *parent; struct View *next; Doc *doc; int thumb, page, w, h; void *cb[14];
+	float zoom;
+} View;
+_Static_assert(sizeof(View) <= 1060 && __builtin_offsetof(View, zoom) <= 224, "handle slots");
+
+static View *views, *focused;
+static Doc *docs;
+
+static void *create(void *parent, void **cb, int n, int thumb)
+{
+	View *v = calloc(1, 1064);
+	v->hwnd = v, v->parent = parent, v->thumb = thumb, v->zoom = 100, v->next = views, views = v;
+	memcpy(v->cb, cb, n * sizeof *cb);
+	return v;
+}
+void *PageViewCreate(void *parent, void **cb) { return create(parent, cb, 9, 0); }
+void *ThumbnailCreate(void *parent, void **cb) { return create(parent, cb, 3, 1); }
+int IsWindow(void *hwnd) { View *v = views; while (v && v->hwnd != hwnd) v = v->next; return v != 0; }
+static View *find(void *parent) { View *v = views; while (v && v->parent != parent) v = v->next; return v; }
+
+static void show(View *v, Doc *d)
+{
+	v->doc = d, v->page = 1;
+	((void (*)(View *, Doc *))v->cb[0])(v, d);
+}
+
+/* Opens a PDF file named in UTF-16 (BMP only); false when it is missing or no PDF. */
+static bool open_pdf(View *v, const wchar *name)
+{
+	Doc *d = calloc(1, sizeof *d);
+	for (char *o = d->path; *name && o < d->path + sizeof d->path - 4; name++)
+		if (*name < 0x80) *o++ = *name;
+		else if (*name < 0x800) *o++ = 0xC0 | *name >> 6, *o++ = 0x80 | (*name & 63);
+		else *o++ = 0xE0 | *name >> 12, *o++ = 0x80 | (*name >> 6 & 63), *o++ = 0x80 | (*name & 63);
+	FILE *f = fopen(d->path, "rb");
+	char *b = 0;
+	long n = 0;
+	if (f && !fseek(f, 0, SEEK_END) && (n = ftell(f)) > 0 && (b = calloc(1, n + 1))) rewind(f), n = fread(b, 1, n, f);
+	if (f) fclose(f);
+	if (!b || strncmp(b, "%PDF-", 5)) return free(b), free(d), false;
+	for (char *o = b, *e; (o = strstr(o, " obj")) && (e = strstr(o, "endobj")); o = e + 1) {
+		*e = 0;
+		for (char *t = o; (t = strstr(t, "/Type")); t += 5) {
+			char *p = t + 5 + strspn(t + 5, " \r\n\t");
+			if (strncmp(p, "/Page", 5) || isalnum((unsigned char)p[5])) continue;
+			Page pg = { 612, 792, 0 };
+			float x0, y0, x1, y1;
+			char *m = strstr(o, "/MediaBox");
+			if (m && sscanf(m + 9, " [ %f %f %f %f", &x0, &y0, &x1, &y1) == 4) pg.w = x1 - x0, pg.h = y1 - y0;
+			d->pg = realloc(d->pg, ++d->pages * sizeof pg), d->pg[d->pages - 1] = pg;
+			break;
+		}
+		*e = 'e';
+	}
+	free(b);
+	d->next = docs, docs = d;
+	show(v, d);
+	return true;
+}
+
+/* The engine's default drop handling: it opens the first PDF of the array. */
+void PageViewDragDropFiles(View *v, CStringArray *a) __asm__("\"#85\"");
+void PageViewDragDropFiles(View *v, CStringArray *a) { for (int i = 0; i < a->size && !open_pdf(v, a->data[i]); i++); }
+void ThumbnailDragDropFiles(View *v, CStringArray *a) { PageViewDragDropFiles(v, a); }
+wchar *GetString(wchar **s) __asm__("\"#157\"");
+wchar *GetString(wchar **s) { return *s; }
+
+/* A drop of files on the control's window, as the native window sends it to the control. */
+void StubDropFiles(void *parent, wchar **names, int n)
+{
+	View *v = find(parent);
+	CStringArray a = { 0, names, n, n, 0 };
+	((void (*)(View *, CStringArray *))v->cb[v->thumb ? 2 : 6])(v, &a);
+}
+
+void vf(View *v, int x, int y, int w, int h, int repaint) { v->w = w, v->h = h; }
+void vg(View *v) { focused = v; }
+bool yy(View *v) { return focused == v; }
+bool zd(View *v) { return v->doc; }
+int yp(View *v) { return v->doc ? v->doc->pages : 0; }
+int tt(View *v) { return (int)(long)v->doc; }
+void xe(View *v, int handle) { for (Doc *d = docs; d; d = d->next) if ((int)(long)d == handle) { show(v, d); break; } }
+void xh(View *v) { v->doc = 0, v->page = 0; }
+bool zc(View *v) { return v->doc && v->doc->modified; }
