@@ -12,12 +12,13 @@
 typedef unsigned short wchar; /* UTF-16, as the managed side passes strings */
 typedef struct { void *vptr; wchar **data; int size, max, grow; } CStringArray;
 typedef struct { float w, h; int rot; } Page;
+typedef struct { int page; float zoom; } Step; /* the view as it was before a change */
 typedef struct Doc { struct Doc *next; char path[1024]; int pages, modified; Page *pg; } Doc;
 /* A page view, or a thumbnail pane (thumb), which has only the fields before zoom: its control's
    handle lies at 224, the page view's at 1060. */
 typedef struct View {
 	void *hwnd, *parent; struct View *next; Doc *doc; int thumb, page, w, h; void *cb[14];
-	float zoom;
+	float zoom; int mode, layout, shadow, cover, dir, nu, nr; unsigned bg; Step undo[32], redo[32];
 } View;
 _Static_assert(sizeof(View) <= 1060 && __builtin_offsetof(View, zoom) <= 224, "handle slots");
 
@@ -36,9 +37,17 @@ void *ThumbnailCreate(void *parent, void **cb) { return create(parent, cb, 3, 1)
 int IsWindow(void *hwnd) { View *v = views; while (v && v->hwnd != hwnd) v = v->next; return v != 0; }
 static View *find(void *parent) { View *v = views; while (v && v->parent != parent) v = v->next; return v; }
 
+static void turn(View *v, int page) { v->page = page; ((void (*)(View *, int))v->cb[1])(v, page); }
+static void zoom(View *v, float ratio) { v->zoom = ratio; ((void (*)(View *, float))v->cb[2])(v, ratio); }
+static void push(View *v)
+{
+	if (v->nu == 32) memmove(v->undo, v->undo + 1, sizeof v->undo - sizeof *v->undo), v->nu--;
+	v->undo[v->nu++] = (Step){ v->page, v->zoom }, v->nr = 0;
+}
+
 static void show(View *v, Doc *d)
 {
-	v->doc = d, v->page = 1;
+	v->doc = d, v->page = 1, v->nu = v->nr = 0;
 	((void (*)(View *, Doc *))v->cb[0])(v, d);
 }
 
@@ -91,7 +100,6 @@ void StubDropFiles(void *parent, wchar **names, int n)
 	((void (*)(View *, CStringArray *))v->cb[v->thumb ? 2 : 6])(v, &a);
 }
 
-void vf(View *v, int x, int y, int w, int h, int repaint) { v->w = w, v->h = h; }
 void vg(View *v) { focused = v; }
 bool yy(View *v) { return focused == v; }
 bool zd(View *v) { return v->doc; }
@@ -100,3 +108,66 @@ int tt(View *v) { return (int)(long)v->doc; }
 void xe(View *v, int handle) { for (Doc *d = docs; d; d = d->next) if ((int)(long)d == handle) { show(v, d); break; } }
 void xh(View *v) { v->doc = 0, v->page = 0; }
 bool zc(View *v) { return v->doc && v->doc->modified; }
+
+/* Fits the zoom to the window in a fit mode: 1 to its width, 2 to its width and height. */
+static void fit(View *v)
+{
+	Page p = v->doc ? v->doc->pg[v->page - 1] : (Page){ 612, 792, 0 };
+	float w = p.rot % 180 ? p.h : p.w, h = p.rot % 180 ? p.w : p.h, z = v->w * 100 / w;
+	if (v->mode == 2 && v->h * 100 / h < z) z = v->h * 100 / h;
+	if (v->mode && v->w) zoom(v, z);
+}
+static bool go(View *v, int page)
+{
+	if (!v->doc || page < 1 || page > v->doc->pages) return false;
+	if (page != v->page) push(v), turn(v, page);
+	return true;
+}
+void vf(View *v, int x, int y, int w, int h, int repaint) { v->w = w, v->h = h, fit(v); }
+bool wo(View *v, int page, int a, int b) { return go(v, page); }
+bool wn(View *v) { return v->page != 1 && go(v, 1); }
+bool wm(View *v) { return go(v, v->page - 1); }
+bool wl(View *v) { return go(v, v->page + 1); }
+bool wk(View *v) { return v->doc && v->page != v->doc->pages && go(v, v->doc->pages); }
+int tj(View *v) { return v->page; }
+void wj(View *v, int page, int degrees)
+{
+	if (v->doc && page >= 1 && page <= v->doc->pages) v->doc->pg[page - 1].rot = (v->doc->pg[page - 1].rot + degrees) % 360, v->doc->modified = 1;
+}
+
+static const float steps[] = { 10, 25, 50, 75, 100, 125, 150, 200, 400, 800, 1600, 3200, 6400 };
+void yf(View *v, float ratio, int a, int x, int y) { push(v), v->mode = 0, zoom(v, ratio); }
+float ts(View *v) { return 6400; }
+float wi(View *v, int in)
+{
+	int i = 0, n = sizeof steps / sizeof *steps;
+	if (in) while (i < n - 1 && steps[i] <= v->zoom) i++;
+	else for (i = n - 1; i > 0 && steps[i] >= v->zoom; i--);
+	return steps[i];
+}
+void xa(View *v, int a, int b) { push(v), zoom(v, 100); }
+static void back(View *v, Step *from, int *nf, Step *to, int *nt)
+{
+	if (!*nf) return;
+	Step s = from[--*nf];
+	to[(*nt)++] = (Step){ v->page, v->zoom };
+	if (s.page != v->page) turn(v, s.page);
+	if (s.zoom != v->zoom) zoom(v, s.zoom);
+}
+void wz(View *v) { back(v, v->undo, &v->nu, v->redo, &v->nr); }
+void wy(View *v) { back(v, v->redo, &v->nr, v->undo, &v->nu); }
+bool tu(View *v) { return v->nu; }
+bool tv(View *v) { return v->nr; }
+
+void yi(View *v, int mode, int a) { v->mode = mode, fit(v); }
+int tq(View *v) { return v->mode; }
+void yh(View *v, int layout) { v->layout = layout; }
+int tp(View *v) { return v->layout; }
+void tm(View *v, int shadow) { v->shadow = shadow; }
+bool tl(View *v) { return v->shadow; }
+void to(View *v, unsigned color) { v->bg = color; }
+unsigned tn(View *v) { return v->bg; }
+void ye(View *v, int cover) { v->cover = cover; }
+bool tk(View *v) { return v->cover; }
+void xj(View *v, int dir) { v->dir = dir; }
+int xk(View *v) { return v->dir; }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -83,6 +85,85 @@ public class PageViewTests
             Assert.False(view.HasFocus);
             form.ActiveControl = view;
             Assert.True(view.HasFocus);
+        }
+    }
+
+    [Fact]
+    public void NavigationTurnsPagesWithinTheDocument()
+    {
+        using (var form = new Form())
+        {
+            var view = Host(form);
+            Drop(view, Pdf(3));
+            var turned = new List<int>();
+            view.PageTurned += turned.Add;
+            Assert.True(view.GotoPage(2));
+            Assert.False(view.GotoPage(4));
+            Assert.False(view.GotoPage(0));
+            Assert.True(view.GotoLastPage());
+            Assert.False(view.GotoNextPage());
+            Assert.True(view.GotoFirstPage());
+            Assert.False(view.GotoPreviousPage());
+            Assert.True(view.GotoNextPage());
+            Assert.Equal(new[] { 2, 3, 1, 2 }, turned);
+            Assert.Equal(2, view.CurrentPageNumber);
+            Assert.False(view.IsModified);
+            view.RotatePages(1, 90);
+            Assert.True(view.IsModified);
+        }
+    }
+
+    [Fact]
+    public void ZoomRatioStaysInRangeAndStepsThroughTable()
+    {
+        using (var form = new Form())
+        {
+            var view = Host(form);
+            var zooms = new List<float>();
+            view.Zoom += zooms.Add;
+            view.ZoomRatio = 200;
+            view.ZoomRatio = 9.99f;
+            view.ZoomRatio = 6401;
+            Assert.Equal(new[] { 200f }, zooms);
+            Assert.Equal(400, view.GetNextZoomRatio(true));
+            Assert.Equal(150, view.GetNextZoomRatio(false));
+            Assert.Equal(6400, view.ZoomRatioLimit);
+        }
+    }
+
+    [Fact]
+    public void ViewModeFitsZoomToWindowAndViewHistoryUndoes()
+    {
+        using (var form = new Form())
+        {
+            var view = Host(form);
+            view.Dock = DockStyle.None;
+            Drop(view, Pdf(2));
+            var zooms = new List<float>();
+            view.Zoom += zooms.Add;
+            view.Size = new Size(612, 396);
+            view.ViewMode = DramevanViewMode.ViewFitOneWay;
+            view.ViewMode = (DramevanViewMode)3;
+            Assert.Equal(DramevanViewMode.ViewFitOneWay, view.ViewMode);
+            view.ViewMode = DramevanViewMode.ViewFitTwoWay;
+            view.Size = new Size(1224, 1584);
+            Assert.Equal(new[] { 100f, 50f, 200f }, zooms);
+            view.PageLayout = (DramevanPageLayout)(-1);
+            Assert.Equal(DramevanPageLayout.LayoutContinuous, view.PageLayout);
+            view.BackgroundColor = Color.FromArgb(10, 20, 30);
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), view.BackgroundColor.ToArgb());
+
+            view.GotoPage(2);
+            view.ResetView();
+            Assert.Equal(100f, zooms[zooms.Count - 1]);
+            view.UndoView();
+            view.UndoView();
+            Assert.Equal(1, view.CurrentPageNumber);
+            Assert.Equal(200f, zooms[zooms.Count - 1]);
+            Assert.False(view.CanUndoView);
+            view.RedoView();
+            Assert.Equal(2, view.CurrentPageNumber);
+            Assert.True(view.CanRedoView);
         }
     }
 }
