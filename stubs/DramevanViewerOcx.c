@@ -13,16 +13,19 @@ typedef unsigned short wchar; /* UTF-16, as the managed side passes strings */
 typedef struct { void *vptr; wchar **data; int size, max, grow; } CStringArray;
 typedef struct { float w, h; int rot; } Page;
 typedef struct { int page; float zoom; } Step; /* the view as it was before a change */
-typedef struct Doc { struct Doc *next; char path[1024]; int pages, modified; Page *pg; } Doc;
+/* An annotation object, live from its step born until its step died, while undo has not gone back past them. */
+typedef struct Obj { struct Obj *next; int id, page, sel, born, died; } Obj;
+typedef struct Doc { struct Doc *next; char path[1024]; int pages, modified, encrypt, step, top; unsigned perm; Page *pg; Obj *objs; } Doc;
 /* A page view, or a thumbnail pane (thumb), which has only the fields before zoom: its control's
    handle lies at 224, the page view's at 1060. */
 typedef struct View {
 	void *hwnd, *parent; struct View *next; Doc *doc; int thumb, page, w, h; void *cb[14];
-	float zoom; int mode, layout, shadow, cover, dir, nu, nr; unsigned bg; Step undo[32], redo[32];
+	float zoom; int mode, layout, shadow, cover, dir, nu, nr; unsigned bg; Step undo[32], redo[32]; int sel, custom;
 } View;
 _Static_assert(sizeof(View) <= 1060 && __builtin_offsetof(View, zoom) <= 224, "handle slots");
 
 static View *views, *focused;
+static int ids, clip; /* the last object id; how many objects Copy keeps */
 static Doc *docs;
 
 static void *create(void *parent, void **cb, int n, int thumb)
@@ -65,6 +68,12 @@ static bool open_pdf(View *v, const wchar *name)
 	if (f && !fseek(f, 0, SEEK_END) && (n = ftell(f)) > 0 && (b = calloc(1, n + 1))) rewind(f), n = fread(b, 1, n, f);
 	if (f) fclose(f);
 	if (!b || strncmp(b, "%PDF-", 5)) return free(b), free(d), false;
+	/* The permissions: /P with a number that is no object reference; every bit where there is no /Encrypt. */
+	d->perm = ~0u, d->encrypt = strstr(b, "/Encrypt") != 0;
+	for (char *p = b, *e; d->encrypt && (p = strstr(p, "/P")); p += 2) {
+		long n = strtol(p + 2, &e, 10);
+		if (e > p + 2 && !isdigit((unsigned char)e[strspn(e, " \r\n")])) { d->perm = n; break; }
+	}
 	for (char *o = b, *e; (o = strstr(o, " obj")) && (e = strstr(o, "endobj")); o = e + 1) {
 		*e = 0;
 		for (char *t = o; (t = strstr(t, "/Type")); t += 5) {
@@ -132,7 +141,7 @@ bool wk(View *v) { return v->doc && v->page != v->doc->pages && go(v, v->doc->pa
 int tj(View *v) { return v->page; }
 void wj(View *v, int page, int degrees)
 {
-	if (v->doc && page >= 1 && page <= v->doc->pages) v->doc->pg[page - 1].rot = (v->doc->pg[page - 1].rot + degrees) % 360, v->doc->modified = 1;
+	if (v->doc && v->doc->perm & 8 && page >= 1 && page <= v->doc->pages) v->doc->pg[page - 1].rot = (v->doc->pg[page - 1].rot + degrees) % 360, v->doc->modified = 1;
 }
 
 static const float steps[] = { 10, 25, 50, 75, 100, 125, 150, 200, 400, 800, 1600, 3200, 6400 };
@@ -171,3 +180,89 @@ void ye(View *v, int cover) { v->cover = cover; }
 bool tk(View *v) { return v->cover; }
 void xj(View *v, int dir) { v->dir = dir; }
 int xk(View *v) { return v->dir; }
+
+void yg(View *v, int mode, int custom) { v->sel = mode, v->custom = custom; }
+int tr(View *v) { return v->sel; }
+
+static bool live(Doc *d, Obj *o) { return o->born <= d->step && !(o->died && o->died <= d->step); }
+static int count(View *v, int page, bool sel)
+{
+	int n = 0;
+	for (Obj *o = v->doc ? v->doc->objs : 0; o; o = o->next) n += live(v->doc, o) && (page < 0 || o->page == page) && (o->sel || !sel);
+	return n;
+}
+int vu(View *v, int page) { return count(v, page, false); }
+int xl(View *v, int page, int type) { return count(v, page, true); }
+void wr(View *v, int sel, int a, int b, int page)
+{
+	for (Obj *o = v->doc ? v->doc->objs : 0; o; o = o->next) if (live(v->doc, o) && (page < 0 || o->page == page)) o->sel = sel;
+}
+void wq(View *v, int a) { wr(v, 0, 0, 0, -1); }
+
+/* An edit: steps undone before it are dropped, and it marks the document modified. */
+static Doc *edit(View *v)
+{
+	Doc *d = v->doc;
+	for (Obj *o = d->objs; o; o = o->next) {
+		if (o->born > d->step) o->born = 1 << 30;
+		if (o->died > d->step) o->died = 0;
+	}
+	d->top = ++d->step, d->modified = 1;
+	return d;
+}
+static void add(View *v, Doc *d)
+{
+	Obj *o = calloc(1, sizeof *o);
+	o->id = ++ids, o->page = v->page, o->born = d->step, o->next = d->objs, d->objs = o;
+	char s[16];
+	wchar w[16];
+	for (int i = 0; i <= sprintf(s, "obj%d", o->id); i++) w[i] = s[i];
+	((void (*)(View *, wchar *))v->cb[3])(v, w);
+}
+bool zh(View *v) { return v->doc && v->doc->perm & 32; }
+bool yu(View *v) { return zh(v) && xl(v, -1, 0); }
+bool yt(View *v) { return xl(v, -1, 0); }
+bool ys(View *v) { return zh(v) && clip; }
+bool yr(View *v) { return yu(v); }
+bool yw(View *v) { return zh(v) && v->doc->step; }
+bool yv(View *v) { return zh(v) && v->doc->step < v->doc->top; }
+void wu(View *v) { if (yt(v)) clip = xl(v, -1, 0); }
+void ws(View *v)
+{
+	if (!yr(v)) return;
+	Doc *d = edit(v);
+	for (Obj *o = d->objs; o; o = o->next) if (live(d, o) && o->sel) o->died = d->step, o->sel = 0;
+}
+void wv(View *v) { if (yu(v)) wu(v), ws(v); }
+void wt(View *v)
+{
+	if (!ys(v)) return;
+	Doc *d = edit(v);
+	for (int i = 0; i < clip; i++) add(v, d);
+}
+void wx(View *v) { if (yw(v)) v->doc->step--, v->doc->modified = 1; }
+void ww(View *v) { if (yv(v)) v->doc->step++, v->doc->modified = 1; }
+/* The user draws an object in the view in the current select mode. */
+void StubDraw(void *parent) { View *v = find(parent); if (zh(v)) add(v, edit(v)); }
+
+/* The stand-in's dialogs are accepted unchanged: with nothing selected they change the current mode's
+   default property, else the selected objects'. */
+static void dialog(View *v)
+{
+	if (!xl(v, -1, 0)) ((void (*)(View *, int))v->cb[5])(v, v->sel);
+	else if (zh(v)) v->doc->modified = 1;
+}
+void xb(View *v) { dialog(v); }
+void xc(View *v) { dialog(v); }
+void xd(View *v) { if (v->doc) printf("%s: %d pages\n", v->doc->path, v->doc->pages), fflush(stdout); }
+
+unsigned yd(View *v) { return v->doc ? v->doc->perm : 0; }
+void yc(View *v, unsigned perm) { if (v->doc) v->doc->perm = perm; }
+bool yx(View *v) { return v->doc && v->doc->perm & 4; }
+bool yq(View *v) { return v->doc && v->doc->perm & 8; }
+bool xm(View *v) { return yu(v); }
+/* An encrypted file has an owner password, which locks it while it withholds a permission. A user
+   password can't be told from /Encrypt without decrypting, so the stand-in reports none. */
+bool yn(View *v) { return v->doc && v->doc->encrypt; }
+bool yo(View *v) { return false; }
+bool yz(View *v) { return yn(v) && (~v->doc->perm & 0x3C); }
