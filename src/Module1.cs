@@ -414,6 +414,36 @@ internal class Module1
 		return PageViewOf(native).raise_KeyUpC(nChar) != 0;
 	}
 
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool PageViewMouseDown(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, int button, int nFlags, global::System.Drawing.Point point)
+	{
+		return PageViewOf(native).raise_MouseDownC((global::JallaRia.DramevanMouseBtnType)button, nFlags, point) != 0;
+	}
+
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool PageViewMouseUp(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, int button, int nFlags, global::System.Drawing.Point point)
+	{
+		return PageViewOf(native).raise_MouseUpC((global::JallaRia.DramevanMouseBtnType)button, nFlags, point) != 0;
+	}
+
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool PageViewDoubleClick(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, int button, int nFlags, global::System.Drawing.Point point)
+	{
+		return PageViewOf(native).raise_DoubleClickC((global::JallaRia.DramevanMouseBtnType)button, nFlags, point) != 0;
+	}
+
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool PageViewMouseMove(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, int nFlags, global::System.Drawing.Point point)
+	{
+		return PageViewOf(native).raise_MouseMoveC(nFlags, point) != 0;
+	}
+
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool PageViewContextMenu(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, global::System.Drawing.Point point)
+	{
+		return PageViewOf(native).raise_ContextMenuC(point) != 0;
+	}
+
 	internal static unsafe void ThumbnailDocumentOpened(global::DramevanViewerSDK.PDFThumbnailCtrlNET* native, global::DramevanViewerSDK.PDFCtrlDocument* doc)
 	{
 		ThumbnailOf(native).raise_DocumentOpened((int)doc);
@@ -446,6 +476,12 @@ internal class Module1
 	private unsafe delegate void PageViewFilesCallback(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, global::CStringArray* files);
 	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	private unsafe delegate bool PageViewKeyCallback(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, int nChar);
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	private unsafe delegate bool PageViewMouseCallback(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, int button, int nFlags, global::System.Drawing.Point point);
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	private unsafe delegate bool PageViewMouseMoveCallback(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, int nFlags, global::System.Drawing.Point point);
+	[return : global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+	private unsafe delegate bool PageViewContextMenuCallback(global::DramevanViewerSDK.PDFPageViewCtrlNET* native, global::System.Drawing.Point point);
 	private unsafe delegate void ThumbnailDocumentCallback(global::DramevanViewerSDK.PDFThumbnailCtrlNET* native, global::DramevanViewerSDK.PDFCtrlDocument* doc);
 	private unsafe delegate void ThumbnailIntCallback(global::DramevanViewerSDK.PDFThumbnailCtrlNET* native, int pageNo);
 	private unsafe delegate void ThumbnailFilesCallback(global::DramevanViewerSDK.PDFThumbnailCtrlNET* native, global::CStringArray* files);
@@ -456,7 +492,9 @@ internal class Module1
 		new PageViewFloatCallback(PageViewZoom), new PageViewTextCallback(PageViewObjectAdded),
 		new PageViewActionCallback(PageViewAction), new PageViewModeCallback(PageViewDefaultObjectPropertyChanged),
 		new PageViewFilesCallback(PageViewFilesDropped), new PageViewKeyCallback(PageViewKeyDown),
-		new PageViewKeyCallback(PageViewKeyUp),
+		new PageViewKeyCallback(PageViewKeyUp), new PageViewMouseCallback(PageViewMouseDown),
+		new PageViewMouseCallback(PageViewMouseUp), new PageViewMouseCallback(PageViewDoubleClick),
+		new PageViewMouseMoveCallback(PageViewMouseMove), new PageViewContextMenuCallback(PageViewContextMenu),
 	};
 	private static readonly global::System.IntPtr[] PageViewCallbackTable = FunctionPointers(PageViewCallbacks);
 	private static unsafe readonly global::System.Delegate[] ThumbnailCallbacks =

@@ -20,7 +20,8 @@ typedef struct Doc { struct Doc *next; char path[1024]; int pages, modified, enc
    handle lies at 224, the page view's at 1060. */
 typedef struct View {
 	void *hwnd, *parent; struct View *next; Doc *doc; int thumb, page, w, h; void *cb[14];
-	float zoom; int mode, layout, shadow, cover, dir, nu, nr; unsigned bg; Step undo[32], redo[32]; int sel, custom;
+	float zoom; int mode, layout, shadow, cover, dir, nu, nr; unsigned bg; Step undo[32], redo[32]; int sel, custom,
+		search, searched, all, hl[3]; unsigned colors[3]; /* text selected, searched all, hilight text */
 } View;
 _Static_assert(sizeof(View) <= 1060 && __builtin_offsetof(View, zoom) <= 224, "handle slots");
 
@@ -31,11 +32,11 @@ static Doc *docs;
 static void *create(void *parent, void **cb, int n, int thumb)
 {
 	View *v = calloc(1, 1064);
-	v->hwnd = v, v->parent = parent, v->thumb = thumb, v->zoom = 100, v->next = views, views = v;
+	v->hwnd = v, v->parent = parent, v->thumb = thumb, v->zoom = 100, v->search = 1, v->next = views, views = v;
 	memcpy(v->cb, cb, n * sizeof *cb);
 	return v;
 }
-void *PageViewCreate(void *parent, void **cb) { return create(parent, cb, 9, 0); }
+void *PageViewCreate(void *parent, void **cb) { return create(parent, cb, 14, 0); }
 void *ThumbnailCreate(void *parent, void **cb) { return create(parent, cb, 3, 1); }
 int IsWindow(void *hwnd) { View *v = views; while (v && v->hwnd != hwnd) v = v->next; return v != 0; }
 static View *find(void *parent) { View *v = views; while (v && v->parent != parent) v = v->next; return v; }
@@ -50,7 +51,7 @@ static void push(View *v)
 
 static void show(View *v, Doc *d)
 {
-	v->doc = d, v->page = 1, v->nu = v->nr = 0;
+	v->doc = d, v->page = 1, v->nu = v->nr = v->searched = v->all = 0;
 	((void (*)(View *, Doc *))v->cb[0])(v, d);
 }
 
@@ -266,3 +267,49 @@ bool xm(View *v) { return yu(v); }
 bool yn(View *v) { return v->doc && v->doc->encrypt; }
 bool yo(View *v) { return false; }
 bool yz(View *v) { return yn(v) && (~v->doc->perm & 0x3C); }
+
+/* Search: with no text layer every page is a hit. */
+static void search(View *v, int step)
+{
+	int n = v->doc ? v->doc->pages : 0, p = v->search;
+	if (!n) return;
+	if (v->searched) p = (v->page - 1 + step + n) % n + 1, v->all |= p == v->search;
+	v->searched = 1, push(v), turn(v, p);
+}
+void wg(View *v) { search(v, 1); }
+void wf(View *v) { search(v, -1); }
+bool zb(View *v) { return v->searched; }
+bool za(View *v) { return v->all; }
+int tw(View *v) { return v->search; }
+void tx(View *v, int page) { v->search = page; }
+unsigned ty(View *v) { return v->colors[0]; }
+void tz(View *v, unsigned color) { v->colors[0] = color; }
+unsigned ua(View *v) { return v->colors[1]; }
+void ub(View *v, unsigned color) { v->colors[1] = color; }
+unsigned uc(View *v) { return v->colors[2]; }
+void ud(View *v, unsigned color) { v->colors[2] = color; }
+void vk(View *v, int page, int start, int end) { v->hl[0] = page, v->hl[1] = start, v->hl[2] = end, go(v, page); }
+void vj(View *v) { v->hl[0] = 0; }
+
+/* The engine's default action: a go-to-page action (type 1, its data a page number) turns to that page. */
+bool PageViewDoAction(View *v, int type, wchar *data) __asm__("\"#87\"");
+bool PageViewDoAction(View *v, int type, wchar *data)
+{
+	int page = 0;
+	while (*data >= '0' && *data <= '9') page = page * 10 + *data++ - '0';
+	return type == 1 && go(v, page);
+}
+
+/* A click on a link, a key, or the mouse at the native window: each returns the callback's result. */
+bool StubClickLink(void *parent, int type, wchar *data) { View *v = find(parent); return ((bool (*)(View *, int, wchar *))v->cb[4])(v, type, data); }
+bool StubKey(void *parent, int up, int key) { View *v = find(parent); return ((bool (*)(View *, int))v->cb[up ? 8 : 7])(v, key); }
+typedef struct { int x, y; } POINT;
+/* kind: 0 mouse down, 1 mouse up, 2 double click, 3 mouse move, 4 context menu. */
+bool StubMouse(void *parent, int kind, int button, int flags, int x, int y)
+{
+	View *v = find(parent);
+	POINT pt = { x, y };
+	if (kind < 3) return ((bool (*)(View *, int, int, POINT))v->cb[9 + kind])(v, button, flags, pt);
+	if (kind == 3) return ((bool (*)(View *, int, POINT))v->cb[12])(v, flags, pt);
+	return ((bool (*)(View *, POINT))v->cb[13])(v, pt);
+}
