@@ -16,14 +16,14 @@ typedef struct { int page; float zoom; } Step; /* the view as it was before a ch
 /* An annotation object, live from its step born until its step died, while undo has not gone back past them. */
 typedef struct Obj { struct Obj *next; int id, page, sel, born, died; } Obj;
 typedef struct Doc { struct Doc *next; char path[1024]; int pages, modified, encrypt, step, top; unsigned perm; Page *pg; Obj *objs; } Doc;
-/* A page view, or a thumbnail pane (thumb), which has only the fields before zoom: its control's
-   handle lies at 224, the page view's at 1060. */
+/* A page view, or a thumbnail pane (thumb). The pane's control keeps its handle at 224, within undo,
+   which a pane never uses; the page view's keeps it at 1060, past the end. */
 typedef struct View {
 	void *hwnd, *parent; struct View *next; Doc *doc; int thumb, page, w, h; void *cb[14];
 	float zoom; int mode, layout, shadow, cover, dir, nu, nr; unsigned bg; Step undo[32], redo[32]; int sel, custom,
 		search, searched, all, hl[3]; unsigned colors[3]; /* text selected, searched all, hilight text */
 } View;
-_Static_assert(sizeof(View) <= 1060 && __builtin_offsetof(View, zoom) <= 224, "handle slots");
+_Static_assert(sizeof(View) <= 1060 && __builtin_offsetof(View, undo) <= 224, "handle slots");
 
 static View *views, *focused;
 static int ids, clip; /* the last object id; how many objects Copy keeps */
@@ -102,6 +102,8 @@ void ThumbnailDragDropFiles(View *v, CStringArray *a) { PageViewDragDropFiles(v,
 wchar *GetString(wchar **s) __asm__("\"#157\"");
 wchar *GetString(wchar **s) { return *s; }
 
+/* A click on a page of a thumbnail pane. */
+void StubThumbnailClick(void *parent, int page) { View *v = find(parent); if (v->doc && page >= 1 && page <= v->doc->pages) turn(v, page); }
 /* A drop of files on the control's window, as the native window sends it to the control. */
 void StubDropFiles(void *parent, wchar **names, int n)
 {

@@ -14,6 +14,9 @@ public class PageViewTests
     [DllImport("DramevanViewerOcx.dll")]
     static extern void StubDropFiles(IntPtr parent, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr)] string[] files, int n);
 
+    [DllImport("DramevanViewerOcx.dll")]
+    static extern void StubThumbnailClick(IntPtr parent, int page);
+
     internal static void Drop(Control target, params string[] files) => StubDropFiles(target.Handle, files, files.Length);
 
     internal static string Pdf(int pages, string trailer = "")
@@ -71,6 +74,27 @@ public class PageViewTests
             Drop(view, pdf);
             Assert.Equal(new[] { pdf }, kept);
             Assert.False(view.IsOpen);
+        }
+    }
+
+    [Fact]
+    public void ThumbnailPaneOpensDropAndTurnsWiredView()
+    {
+        using (var form = new Form())
+        {
+            var view = Host(form);
+            var thumbnails = new PDFThumbnailCtrl();
+            form.Controls.Add(thumbnails);
+            thumbnails.DocumentOpened += view.AttachPDFDocument;
+            thumbnails.PageTurned += page => view.GotoPage(page);
+            var events = new List<string>();
+            thumbnails.DragDropFiles += files => { events.Add("drop"); return 1; };
+            thumbnails.PageTurned += page => events.Add("page " + page);
+            Drop(thumbnails, Pdf(3));
+            Assert.Equal(3, view.PageCount);
+            StubThumbnailClick(thumbnails.Handle, 2);
+            Assert.Equal(new[] { "drop", "page 2" }, events);
+            Assert.Equal(2, view.CurrentPageNumber);
         }
     }
 
