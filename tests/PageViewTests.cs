@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -99,7 +100,7 @@ public class PageViewTests
     }
 
     [Fact]
-    public void EnterFocusesNativeView()
+    public void EnterFocusesNativeViewAndArrowsAreInputKeys()
     {
         using (var form = new Form())
         {
@@ -109,6 +110,13 @@ public class PageViewTests
             Assert.False(view.HasFocus);
             form.ActiveControl = view;
             Assert.True(view.HasFocus);
+            var arrow = new PreviewKeyDownEventArgs(Keys.Left);
+            var tab = new PreviewKeyDownEventArgs(Keys.Tab);
+            var onPreviewKeyDown = typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            onPreviewKeyDown.Invoke(view, new object[] { arrow });
+            onPreviewKeyDown.Invoke(view, new object[] { tab });
+            Assert.True(arrow.IsInputKey);
+            Assert.False(tab.IsInputKey);
         }
     }
 
