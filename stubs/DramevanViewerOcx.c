@@ -72,8 +72,8 @@ static bool open_pdf(View *v, const wchar *name)
 	/* The permissions: /P with a number that is no object reference; every bit where there is no /Encrypt. */
 	d->perm = ~0u, d->encrypt = strstr(b, "/Encrypt") != 0;
 	for (char *p = b, *e; d->encrypt && (p = strstr(p, "/P")); p += 2) {
-		long n = strtol(p + 2, &e, 10);
-		if (e > p + 2 && !isdigit((unsigned char)e[strspn(e, " \r\n")])) { d->perm = n; break; }
+		long value = strtol(p + 2, &e, 10);
+		if (e > p + 2 && !isdigit((unsigned char)e[strspn(e, " \r\n")])) { d->perm = value; break; }
 	}
 	for (char *o = b, *e; (o = strstr(o, " obj")) && (e = strstr(o, "endobj")); o = e + 1) {
 		*e = 0;
