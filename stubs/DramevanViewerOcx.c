@@ -102,8 +102,9 @@ void ThumbnailDragDropFiles(View *v, CStringArray *a) { PageViewDragDropFiles(v,
 wchar *GetString(wchar **s) __asm__("\"#157\"");
 wchar *GetString(wchar **s) { return *s; }
 
+static bool has_page(View *v, int page) { return v->doc && page >= 1 && page <= v->doc->pages; }
 /* A click on a page of a thumbnail pane. */
-void StubThumbnailClick(void *parent, int page) { View *v = find(parent); if (v->doc && page >= 1 && page <= v->doc->pages) turn(v, page); }
+void StubThumbnailClick(void *parent, int page) { View *v = find(parent); if (has_page(v, page)) turn(v, page); }
 /* A drop of files on the control's window, as the native window sends it to the control. */
 void StubDropFiles(void *parent, wchar **names, int n)
 {
@@ -131,7 +132,7 @@ static void fit(View *v)
 }
 static bool go(View *v, int page)
 {
-	if (!v->doc || page < 1 || page > v->doc->pages) return false;
+	if (!has_page(v, page)) return false;
 	if (page != v->page) push(v), turn(v, page);
 	return true;
 }
@@ -144,7 +145,7 @@ bool wk(View *v) { return v->doc && v->page != v->doc->pages && go(v, v->doc->pa
 int tj(View *v) { return v->page; }
 void wj(View *v, int page, int degrees)
 {
-	if (v->doc && v->doc->perm & 8 && page >= 1 && page <= v->doc->pages) v->doc->pg[page - 1].rot = (v->doc->pg[page - 1].rot + degrees) % 360, v->doc->modified = 1;
+	if (has_page(v, page) && v->doc->perm & 8) v->doc->pg[page - 1].rot = (v->doc->pg[page - 1].rot + degrees) % 360, v->doc->modified = 1;
 }
 
 static const float steps[] = { 10, 25, 50, 75, 100, 125, 150, 200, 400, 800, 1600, 3200, 6400 };
