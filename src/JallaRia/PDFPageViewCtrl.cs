@@ -965,8 +965,7 @@ namespace JallaRia
         /// </summary>
         private void PDFPageViewCtrl_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            Keys key = e.KeyCode;
-            if ((key >= System.Windows.Forms.Keys.Left && key <= System.Windows.Forms.Keys.Down))
+            if (e.KeyCode >= Keys.Left && e.KeyCode <= Keys.Down)
             {
                 e.IsInputKey = true;
             }
