@@ -46,7 +46,7 @@ namespace JallaRia
 			FillColor = unchecked((int)0xFFFFFFFF);
 			BorderStyle = DramevanBorderStyle.ABDS_SOLID;
 			BorderWidth = 20;
-			Opacity = (Single)1.0;
+			Opacity = 1.0f;
 			LineCap1 = DramevanLineCapType.ALCT_NONE;
 			LineCap2 = DramevanLineCapType.ALCT_NONE;
 			FontStyle = 0;
